@@ -1,5 +1,4 @@
 using System;
-using Cipher;
 using Xunit;
 
 namespace Cipher.Tests
