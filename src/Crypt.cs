@@ -71,7 +71,8 @@ namespace Cipher
                 //Записываем в выходной поток расшифрованные данные
                 StreamReader streamReader = new StreamReader(cryptoStream);
                 result = streamReader.ReadToEnd();
-                result = result.Replace("Скажи-ка дядя", "");
+                if (result.EndsWith("Скажи-ка дядя", StringComparison.Ordinal))
+                    result = result.Substring(0, result.Length - "Скажи-ка дядя".Length);
                 memoryStream.Close();
                 memoryStream.Dispose();
             }
