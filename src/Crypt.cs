@@ -64,12 +64,13 @@ namespace Cipher
                 //Создаем исходный поток
                 MemoryStream memoryStream = new MemoryStream(inputByteArray);
                 //Создаем объект класса  шифрования DES
-                DES provider = new DESCryptoServiceProvider();
+                using DES provider = new DESCryptoServiceProvider();
                 //Создаем расшифровку 
-                CryptoStream cryptoStream = new CryptoStream(memoryStream,
-                    provider.CreateDecryptor(Key, IV), CryptoStreamMode.Read);
+                using ICryptoTransform decryptor = provider.CreateDecryptor(Key, IV);
+                using CryptoStream cryptoStream = new CryptoStream(memoryStream,
+                    decryptor, CryptoStreamMode.Read);
                 //Записываем в выходной поток расшифрованные данные
-                StreamReader streamReader = new StreamReader(cryptoStream);
+                using StreamReader streamReader = new StreamReader(cryptoStream);
                 result = streamReader.ReadToEnd();
                 if (result.EndsWith("Скажи-ка дядя", StringComparison.Ordinal))
                     result = result.Substring(0, result.Length - "Скажи-ка дядя".Length);
